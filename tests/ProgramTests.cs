@@ -28,11 +28,12 @@ namespace TestHarness.Tests
         }
 
         [Fact]
-        public void TestHarnessPart2PrintsTheLengthFromTheFunc()
+        public void TestHarnessPart2PrintsTheTitlesThenTheLengthFromTheFunc()
         {
             var output = RunEntryPoint(typeof(TestHarnessPart2.ExampleOfFunc).Assembly);
 
-            Assert.EndsWith("15" + Environment.NewLine, output);
+            var expected = new[] { "Einstein: His Life and Universe", "Ideas And Opinions", "The World As I See It ", "15", "" };
+            Assert.Equal(string.Join(Environment.NewLine, expected), output);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace TestHarnessPart2
 {
@@ -13,9 +14,8 @@ namespace TestHarnessPart2
         private static void TestWhereSelect()
         {
             WhereSelect whereSelect = new WhereSelect();
-            // The query is deferred and never enumerated here, so the Where filter does not run
-            // and nothing is printed.
             var longBooks = whereSelect.GetBookListWhichLengthIsGreaterThan(2);
+            longBooks.ToList().ForEach(item => Console.WriteLine(item));
         }
 
         // Test method to execute ExampleOfFunc class
