@@ -45,7 +45,8 @@ namespace TestHarness.Tests
             Assert.Contains("<Name>k__BackingField-->                   M", output);
             Assert.Contains("<Profession>k__BackingField-->              Coding", output);
             Assert.Contains("2)Event and Delegate += Test:", output);
-            Assert.Matches(@"Logger1-->\s*\d+\r?\n\s*Logger1-->\s*\d+\r?\n\s*Logger3-->\s*\d+\r?\n$", output);
+            Assert.Matches(@"Logger1-->\s*\d+\r?\n\s*Logger1-->\s*\d+\r?\n\s*Logger3-->\s*\d+\r?\n", output);
+            Assert.EndsWith("\n3)Var Test:" + Environment.NewLine + "What is out there?" + Environment.NewLine, output);
         }
     }
 }

@@ -9,6 +9,7 @@ namespace TestHarness
         {
             AutoImplementatedPropertiesTest();
             EventDelegateTest();
+            VarTest();
             // Holds the console window open until Enter is pressed.
             Console.ReadLine(); 
         }
@@ -24,6 +25,13 @@ namespace TestHarness
             handlerTest.GetInitialMethodPointer().ToList().ForEach(item => Console.WriteLine(item));
 
             handlerTest.GetInvocationListFrom(logItObject).ToList().ForEach(item => Console.WriteLine(item));
+        }
+
+        static void VarTest()
+        {
+            Console.WriteLine("\n3)Var Test:");
+            var book = new VarExplorer().ExploreVar();
+            Console.WriteLine(book.Name);
         }
 
         static void AutoImplementatedPropertiesTest() 
