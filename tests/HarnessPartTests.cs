@@ -31,7 +31,7 @@ namespace TestHarness.Tests
         {
             var autoProps = new AutoImplementatedProperties();
 
-            var members = autoProps.ExploreMembers(autoProps.CreateATestObject()).ToList();
+            var members = autoProps.ExploreMembers(autoProps.CreateATestObject());
 
             Assert.Subset(members.ToHashSet(), new[] { "Name", "Profession", "get_Name", "set_Name", "get_Profession", "set_Profession" }.ToHashSet());
         }
