@@ -12,7 +12,7 @@ namespace TestHarness
         /// </summary>
         public IEnumerable<string> ExploreMembers(Person personObject) 
         {
-            return personObject.GetType().GetMembers().ToList().Select(memberInfo => memberInfo.Name);
+            return personObject.GetType().GetMembers().Select(memberInfo => memberInfo.Name);
         }
 
         /// <summary>
@@ -27,8 +27,7 @@ namespace TestHarness
 
         public Person CreateATestObject()
         {
-            var person = new Person{Name = "M", Profession = "Coding"};
-            return person;
+            return new Person{Name = "M", Profession = "Coding"};
         }
     }
 
