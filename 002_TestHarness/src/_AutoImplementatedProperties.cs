@@ -22,7 +22,7 @@ namespace TestHarness
         public IEnumerable<string> ExplorePrivateFields(Person personObject) 
         {
             return personObject.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                .Select(fieldInfo => string.Format("{0,40}-->{1,20}", fieldInfo.Name, fieldInfo.GetValue(personObject).ToString()));;
+                .Select(fieldInfo => string.Format("{0,40}-->{1,20}", fieldInfo.Name, fieldInfo.GetValue(personObject).ToString()));
         }
 
         public Person CreateATestObject()
